@@ -54,7 +54,7 @@ namespace FileUploadProofofConcept.Controllers
             foreach (var file in attachments)
             {
                 var fileName = Path.GetFileName(file.FileName);
-                var uploadLocation = @"U:\FileUploadTest\";
+                var uploadLocation = System.Configuration.ConfigurationManager.AppSettings["UploadLocation"];
                 var path = Path.Combine(uploadLocation, fileName);
                 file.SaveAs(path);
                 UploadFile uploadFile = new UploadFile { FileName = fileName };

@@ -1,0 +1,1 @@
+<%@ Application Inherits="FileUploadProofofConcept.MvcApplication" Language="C#" %>
