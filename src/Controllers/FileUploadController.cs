@@ -51,11 +51,11 @@ namespace FileUploadProofofConcept.Controllers
                 fileReceiptingViewModel.Files = new List<UploadFile>();
             }
 
-            foreach (var file in attachments)
+            foreach (var file in attachments ?? Enumerable.Empty<HttpPostedFileBase>())
             {
                 var fileName = Path.GetFileName(file.FileName);
                 var uploadLocation = System.Configuration.ConfigurationManager.AppSettings["UploadLocation"];
-                var path = Path.Combine(uploadLocation, fileName);
+                var path = Path.Combine(uploadLocation, Guid.NewGuid() + "_" + fileName);
                 file.SaveAs(path);
                 UploadFile uploadFile = new UploadFile { FileName = fileName };
 
