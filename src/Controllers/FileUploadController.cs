@@ -80,9 +80,7 @@ namespace FileUploadProofofConcept.Controllers
         [HttpPost]
         public ActionResult AddToGrid()
         {
-            FileReceiptingViewModel fileReceiptingViewModel = new FileReceiptingViewModel();
-            fileReceiptingViewModel = FileReceiptingVMSession;
-            return View("FileGrid", fileReceiptingViewModel);
+            return View("FileGrid", FileReceiptingVMSession);
         }
     }
 }
